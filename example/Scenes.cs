@@ -136,7 +136,8 @@ public static class Scenes {
 		}).ToArray ();
 
 		// Three road sections; entering one moves a section to three lengths ahead of it.
-		GameObject[] road = new[] { 0, 1, 2 }.Select (i => Model ("Road", new Material { name = "Road", color = Colours[9] }, null, true, 0, -0.5f, 50 + 100 * i)).ToArray ();
+		Material asphalt = new Material { name = "Road", color = Colours[9] };
+		GameObject[] road = new[] { 0, 1, 2 }.Select (i => Model ("Road", asphalt, null, true, 0, -0.5f, 50 + 100 * i)).ToArray ();
 		foreach (GameObject section in road) {
 			section.AddComponent<BoxCollider> ().size = new Vector3 (20, 1, 100);
 			MapMoving moving = section.AddComponent<MapMoving> ();
