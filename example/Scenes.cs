@@ -43,14 +43,15 @@ public static class Scenes {
 		button.Click = click;
 		return button;
 	}
-	static ScrollTexture Backdrop (){ return Model ("Backdrop", new Material { name = "Road" }, null, true, 0, 0, 20).AddComponent<ScrollTexture> (); }
+	static ScrollTexture Backdrop (){ return Model ("Backdrop", new Material { name = "Backdrop" }, null, true, 0, 0, 20).AddComponent<ScrollTexture> (); }
 
 	static void Intro (){
 		ScrollTexture backdrop = Backdrop ();
 		backdrop.intro = true;
 		backdrop.TimeToFreez = 3;
 		backdrop.MaroteCar = Model ("MaroteCar", CarMaterials[0], null, false);
-		backdrop.wRotation = new float[] { -1.5f, 0, 1.5f }.Select (z => Model ("Wheel", new Material { name = "Tyre", color = new Color (0, 0, 0) }, backdrop.MaroteCar, true, 0, -0.5f, z).AddComponent<WellsRotation> ()).ToArray ();
+		Material tyre = new Material { name = "Tyre", color = new Color (0, 0, 0) };
+		backdrop.wRotation = new float[] { -1.5f, 0, 1.5f }.Select (z => Model ("Wheel", tyre, backdrop.MaroteCar, true, 0, -0.5f, z).AddComponent<WellsRotation> ()).ToArray ();
 		backdrop.ImgeName = Obj ("ImgeName", null, false);
 		backdrop.ImgeName.AddComponent<Image> ().sprite = new Sprite { name = "Title" };
 	}
