@@ -9,8 +9,7 @@ public class GmScript : MonoBehaviour {
 	public int CarNumper;
 	public static bool CarCrashing = false;
 	void Start(){
-		// -1 keeps the screen from sleeping during play.
-		Screen.sleepTimeout = (-1);
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// An unset key reads as 0, so a new save gets car 0; an index beyond PlayerCar throws
 		// here.
 		CarNumper = PlayerPrefs.GetInt ("MyCarIs");

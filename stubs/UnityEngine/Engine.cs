@@ -87,6 +87,9 @@ namespace UnityEngine {
 	public static class Screen {
 		public static int sleepTimeout;
 	}
+	public static class SleepTimeout {
+		public const int NeverSleep = -1;
+	}
 	public static class AudioListener {
 		public static float volume = 1f;
 	}
